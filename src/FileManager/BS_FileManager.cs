@@ -53,11 +53,11 @@ namespace Dormebex.BuildingStructures.FileManager {
 		}
 
 		/// <summary>
-		/// Serializes this manager's BuildingStructure. Nothing here catches, so exceptions reach
-		/// the caller.
+		/// Fills this manager's BuildingStructure from nem_node and its whole subtree and serializes
+		/// it. Nothing here catches, so exceptions reach the caller.
 		/// </summary>
 		public int write(BsNode nem_node, string path) {
-			
+			m_BuildingStructure.Root = writeNode(nem_node);
 			XmlSerializer s = new XmlSerializer(typeof(DormebexBuildingStructure));
 			TextWriter w	= new StreamWriter(path);
 			s.Serialize(w, m_BuildingStructure);
@@ -81,8 +81,9 @@ namespace Dormebex.BuildingStructures.FileManager {
 		}
 
 		/// <summary>
-		/// On success, nem_root's children are cleared and the read structure is kept in this
-		/// manager. On any failure it returns 1 and nem_root is untouched.
+		/// On success, the read structure is kept in this manager and nem_root takes the saved
+		/// root's name, files, documents, attributes and children in place of its own. On any
+		/// failure it returns 1 and nem_root is untouched.
 		/// </summary>
 		public int read(BuildingStructure nem_root, string path){
 			try {
@@ -90,10 +91,112 @@ namespace Dormebex.BuildingStructures.FileManager {
 				StreamReader	r = new StreamReader(path);
 				m_BuildingStructure = (DormebexBuildingStructure)s.Deserialize(r);
 				r.Close();
+				BuildingStructure saved = new BuildingStructure(m_BuildingStructure.Root.Name);
+				readNode(m_BuildingStructure.Root, saved);
 				nem_root.Nodes.Clear();
+				nem_root.Name					= saved.Name;
+				nem_root.Files					= saved.Files;
+				nem_root.Documents				= saved.Documents;
+				nem_root.AllplanAttributes		= saved.AllplanAttributes;
+				nem_root.UserDefinedAttributes	= saved.UserDefinedAttributes;
+				nem_root.InternalAttributes		= saved.InternalAttributes;
+				for (int i = 0; i < saved.Nodes.Count; i++) nem_root.Nodes.Add(saved.Nodes[i]);
 			}
 			catch {return (1);}
 			return (0);
+		}
+
+		private static NBS_Node writeNode(BsNode node) {
+			NBS_Node saved = new NBS_Node();
+			saved.NodeID	= node.ID;
+			saved.Name		= node.Name;
+			saved.Level		= node.GetType().Name;
+			saved.Nodes		= new NBS_Node[node.Nodes.Count];
+			for (int i = 0; i < node.Nodes.Count; i++) saved.Nodes[i] = writeNode(node.Nodes[i]);
+			saved.Files		= writeFiles(node.Files);
+			saved.Documents	= new string[node.Documents.Count];
+			for (int i = 0; i < node.Documents.Count; i++) saved.Documents[i] = node.Documents[i];
+			saved.AllplanAttributes		= writeAttributes(node.AllplanAttributes);
+			saved.UserDefinedAttributes	= writeAttributes(node.UserDefinedAttributes);
+			saved.InternalAttributes	= writeAttributes(node.InternalAttributes);
+			return saved;
+		}
+
+		/// <summary>
+		/// Fills node from saved; each child is created as its saved kind, by class name.
+		/// </summary>
+		private static void readNode(NBS_Node saved, BsNode node) {
+			node.Files = readFiles(saved.Files);
+			foreach (string document in saved.Documents) node.Documents.Add(document);
+			readAttributes(saved.AllplanAttributes, node.AllplanAttributes);
+			readAttributes(saved.UserDefinedAttributes, node.UserDefinedAttributes);
+			readAttributes(saved.InternalAttributes, node.InternalAttributes);
+			foreach (NBS_Node child in saved.Nodes) {
+				System.Type kind = typeof(BsNode).Assembly.GetType("Dormebex.BuildingStructures.Interfaces." + child.Level, true);
+				BsNode childNode = (BsNode)Activator.CreateInstance(kind, new object[] {child.Name, child.NodeID});
+				readNode(child, childNode);
+				node.Nodes.Add(childNode);
+			}
+		}
+
+		internal static int[] writeFiles(BsFiles files) {
+			int[] saved = new int[files.Count];
+			for (int i = 0; i < files.Count; i++) saved[i] = files[i];
+			return saved;
+		}
+
+		internal static BsFiles readFiles(int[] saved) {
+			BsFiles files = new BsFiles();
+			foreach (int file in saved) files.Add(file);
+			return files;
+		}
+
+		/// <summary>
+		/// Converts one attribute list for the file; summary elements use it too.
+		/// </summary>
+		internal static object[] writeAttributes(BsAttributes attributes) {
+			object[] saved = new object[attributes.Count];
+			for (int i = 0; i < attributes.Count; i++) {
+				if (attributes[i] is BsAllplanAttribute) {
+					BsAllplanAttribute a = (BsAllplanAttribute)attributes[i];
+					NBS_AllplanAttribute item = new NBS_AllplanAttribute();
+					item.ID = a.ID; item.Property = a.Property; item.Value = a.Value;
+					saved[i] = item;
+				} else if (attributes[i] is BsUserDefinedAttribute) {
+					BsUserDefinedAttribute a = (BsUserDefinedAttribute)attributes[i];
+					NBS_UserDefinedAttribute item = new NBS_UserDefinedAttribute();
+					item.ID = a.ID; item.Name = a.Name; item.Unit = a.Unit; item.Property = a.Property; item.Value = a.Value;
+					saved[i] = item;
+				} else {
+					BsInternalAttribute a = (BsInternalAttribute)attributes[i];
+					NBS_InternalAttribute item = new NBS_InternalAttribute();
+					item.Key = a.Key; item.Value = a.Value;
+					saved[i] = item;
+				}
+			}
+			return saved;
+		}
+
+		/// <summary>
+		/// Adds the saved attributes to the given list, each as its own kind.
+		/// </summary>
+		internal static void readAttributes(object[] saved, BsAttributes attributes) {
+			foreach (object item in saved) {
+				if (item is NBS_AllplanAttribute) {
+					NBS_AllplanAttribute a = (NBS_AllplanAttribute)item;
+					BsAllplanAttribute attribute = new BsAllplanAttribute(a.ID, a.Value);
+					attribute.Property = a.Property;
+					attributes.Add(attribute);
+				} else if (item is NBS_UserDefinedAttribute) {
+					NBS_UserDefinedAttribute a = (NBS_UserDefinedAttribute)item;
+					BsUserDefinedAttribute attribute = new BsUserDefinedAttribute(a.ID, a.Name, a.Value);
+					attribute.Unit = a.Unit; attribute.Property = a.Property;
+					attributes.Add(attribute);
+				} else {
+					NBS_InternalAttribute a = (NBS_InternalAttribute)item;
+					attributes.Add(new BsInternalAttribute(a.Key, a.Value));
+				}
+			}
 		}
 
 	}

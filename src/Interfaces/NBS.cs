@@ -12,7 +12,8 @@ namespace Dormebex.BuildingStructures.Interfaces {
 			Dormebex.BuildingStructures.FileManager.BS_FileManager	Manager	= new Dormebex.BuildingStructures.FileManager.BS_FileManager();
 			return Manager.write(this,path);}
 		/// <summary>
-		/// Returns 1 on any failure. On success, this node's children are cleared.
+		/// Returns 1 on any failure. On success, this node takes the saved name, files, documents,
+		/// attributes and children.
 		/// </summary>
 		public int read(string path)	{
 			Dormebex.BuildingStructures.FileManager.BS_FileManager	Manager	= new Dormebex.BuildingStructures.FileManager.BS_FileManager();
