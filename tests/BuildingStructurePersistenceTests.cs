@@ -80,6 +80,9 @@ namespace Dormebex.Tests {
 			kept.Files.Add(4);
 			Assert.Equal(1, kept.read(missing));
 			Assert.Equal(1, kept.read(malformed));
+			string unknownKind = Path.Combine(m_folder, "unknown.xml");
+			File.WriteAllText(unknownKind, File.ReadAllText(written).Replace("BsSite", "BsNothing"));
+			Assert.Equal(1, kept.read(unknownKind));
 			Assert.Equal("kept", kept.Name);
 			Assert.Equal(1, kept.Files.Count);
 			Assert.Same(storey, kept.Nodes[0]);

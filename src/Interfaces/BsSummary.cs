@@ -19,8 +19,12 @@ using Dormebex.BuildingStructures.FileManager;
 			m_AnimationNodes = new BsAnimationNodeCollection();
 		}
 
-		public int read(string path) { return 0; }
-		public int write(string path) { return 0; }
+		public int read(string path) {
+			SummaryManager Manager = new SummaryManager();
+			return Manager.read(this,path);}
+		public int write(string path) {
+			SummaryManager Manager = new SummaryManager();
+			return Manager.write(this,path);}
 
 		public BsViewNodeCollection    ViewNodes {get { return m_ViewNodes; }}
 		public BsSectionNodeCollection SectionNodes {get { return m_SectionNodes; }}
