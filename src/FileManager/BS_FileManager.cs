@@ -132,7 +132,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 			readAttributes(saved.UserDefinedAttributes, node.UserDefinedAttributes);
 			readAttributes(saved.InternalAttributes, node.InternalAttributes);
 			foreach (NBS_Node child in saved.Nodes) {
-				System.Type kind = typeof(BsNode).Assembly.GetType("Dormebex.BuildingStructures.Interfaces." + child.Level, true);
+				Type kind = typeof(BsNode).Assembly.GetType("Dormebex.BuildingStructures.Interfaces." + child.Level, true);
 				BsNode childNode = (BsNode)Activator.CreateInstance(kind, new object[] {child.Name, child.NodeID});
 				readNode(child, childNode);
 				node.Nodes.Add(childNode);
