@@ -102,6 +102,11 @@ namespace Dormebex.Tests {
 			Assert.Same(view, summary.ViewNodes[0]);
 			Assert.Equal(1, summary.ListNodes.Count);
 
+			BsView unwritable = new BsView("plan");
+			unwritable.InternalAttributes.Add(new BsInternalAttribute("link", new System.Uri("http://localhost/plan")));
+			summary.ViewNodes.Add(unwritable);
+			Assert.Equal(1, summary.write(Path.Combine(m_folder, "unwritable.xml")));
+
 			SummaryManager manager = new SummaryManager();
 			Dormebex.BIMTypes.DormebexSummary kept = manager.Summary;
 			Assert.Equal(1, manager.ReadDormebexSummary(malformed));

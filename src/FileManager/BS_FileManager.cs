@@ -32,7 +32,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 				m_error = 1;
 				XmlSerializer s = new XmlSerializer(typeof(DormebexBuildingStructure));
 				m_error = 2;
-				TextWriter w    = new StreamWriter(path);
+				using TextWriter w    = new StreamWriter(path);
 				m_error = 3;
 				s.Serialize(w, m_BuildingStructure);
 				m_error = 0;
@@ -59,7 +59,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 		public int write(BsNode nem_node, string path) {
 			m_BuildingStructure.Root = writeNode(nem_node);
 			XmlSerializer s = new XmlSerializer(typeof(DormebexBuildingStructure));
-			TextWriter w	= new StreamWriter(path);
+			using TextWriter w	= new StreamWriter(path);
 			s.Serialize(w, m_BuildingStructure);
 			w.Close();
 			return 0;
@@ -70,7 +70,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 			
 			try {
 				XmlSerializer	s	= new XmlSerializer(typeof(DormebexBuildingStructure));
-				StreamReader	r = new StreamReader(path);
+				using StreamReader	r = new StreamReader(path);
 				m_BuildingStructure = (DormebexBuildingStructure)s.Deserialize(r);
 				r.Close();
 			}
@@ -88,7 +88,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 		public int read(BuildingStructure nem_root, string path){
 			try {
 				XmlSerializer	s	= new XmlSerializer(typeof(DormebexBuildingStructure));
-				StreamReader	r = new StreamReader(path);
+				using StreamReader	r = new StreamReader(path);
 				m_BuildingStructure = (DormebexBuildingStructure)s.Deserialize(r);
 				r.Close();
 				BuildingStructure saved = new BuildingStructure(m_BuildingStructure.Root.Name);

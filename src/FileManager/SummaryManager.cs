@@ -19,7 +19,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 
 		/// <summary>
 		/// Serializes the current summary to path; StreamWriter creates the file or overwrites an
-		/// existing one.
+		/// existing one. Returns 1 when serialization fails.
 		/// </summary>
 		public int WriteDormebexSummary(string path){
 			int ret=0;
@@ -27,7 +27,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 			TextWriter w    = new StreamWriter(path);
 			
 			try { s.Serialize(w, m_Summary); }
-			catch {return ret;}
+			catch {ret = 1;}
 			
 			w.Close();
 			return ret;
@@ -40,7 +40,7 @@ namespace Dormebex.BuildingStructures.FileManager {
 		public int ReadDormebexSummary(string path){
 			try {
 				XmlSerializer	s	= new XmlSerializer(typeof(DormebexSummary));
-				StreamReader	r = new StreamReader(path);
+				using StreamReader	r = new StreamReader(path);
 				m_Summary = (DormebexSummary)s.Deserialize(r);
 				r.Close();
 			}
