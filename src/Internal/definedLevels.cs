@@ -1,7 +1,7 @@
 namespace Dormebex.BuildingStructures.Internal {
 
 	/// <summary>
-	/// Node levels in hierarchy order; AddChild compares their int values.
+	/// Node levels in hierarchy order; AddChild compares them by this order.
 	/// </summary>
 	enum definedLevels {
 		Default,

@@ -36,12 +36,10 @@ using Dormebex.BuildingStructures.Nodes;
 				// larger than that of a non-UserDefined parent; otherwise returns 0 without
 				// recording. After a Storey is recorded, adding a StoreyPart returns 1.
 				if ((childLevel != definedLevels.UserDefined && m_parentType != definedLevels.UserDefined) 
-					&& ((int)m_parentType<(int)childLevel)) {
+					&& (m_parentType<childLevel)) {
 					m_collectionType = childLevel;
 					return 0;
 				} else {
-					definedLevels me = m_parentType;
-					definedLevels youd = childLevel;
 					return 0;
 				}
 			} else return 1;
