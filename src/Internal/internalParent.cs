@@ -2,12 +2,9 @@ namespace Dormebex.BuildingStructures.Internal {
 using Dormebex.BuildingStructures.Nodes;
 
 	/// <summary>
-	/// Summary description for internalParent.
+	/// Derives from RefKey so a parent can pass through the public BsNode.RefKey setter.
 	/// </summary>
 	class internalParent : RefKey {
-		/// <summary>
-		/// Derives from RefKey so a parent can pass through the public BsNode.RefKey setter.
-		/// </summary>
 		private BsNode m_par;
 
 		public internalParent(BsNode defaultNode)
